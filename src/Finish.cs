@@ -65,6 +65,10 @@ namespace Hash_Video_Converter
             AVItoWmv = "-y -i \"{0}\" -vcodec wmv1 -acodec adpcm_ima_wav \"{1}\"";
             FLVToAVICmdLine = "-y -i \"{0}\" -vcodec msmpeg4v2 -acodec mp3 -sameq -ab 128 \"{1}\"";
             FLVToMPEGCmdLine = "-y -i \"{0}\" -vcodec mpeg1video -acodec mp3 -sameq -ab 64 \"{1}\"";
+            AVItoMpeg = "-y -i \"{0}\" -vcodec mpeg1video -acodec mp3 -sameq -ab 64 \"{1}\"";
+            MP4toMpeg = "-y -i \"{0}\" -vcodec mpeg1video -acodec mp3 -sameq -ab 64 \"{1}\"";
+            WMVtoMpeg = "-y -i \"{0}\" -vcodec mpeg1video -acodec mp3 -sameq -ab 64 \"{1}\"";
+            GpToMpeg = "-y -i \"{0}\" -vcodec mpeg1video -acodec mp3 -sameq -ab 64 \"{1}\"";
             FLVTo3gp = "-y -i \"{0}\" -acodec amr_nb -ab 64 -ac 1 -ar 8000 -vcodec h263 -s qcif -r 10 \"{1}\"";
             FLVToMp4 = "-y -i \"{0}\" -ar 22050 \"{1}\"";
             FLVToMP3CmdLine = "-y -i \"{0}\" -f mp3 -vn -acodec copy \"{1}\"";
@@ -101,9 +105,9 @@ namespace Hash_Video_Converter
                 buttonPlay.Visible = true;
                 // The buttons move to the row below the image, where they become visible once the
                 // conversion is done.
-                buttonPlay.Location = new System.Drawing.Point(80, 215);
+                buttonPlay.Location = new System.Drawing.Point(80, 168);
                 buttonShow.Visible = true;
-                buttonShow.Location = new System.Drawing.Point(185, 215);
+                buttonShow.Location = new System.Drawing.Point(185, 168);
              }
             catch
             {
