@@ -90,8 +90,6 @@ namespace Hash_Video_Converter
             WMVto3Gp = "-y -i \"{0}\" -acodec amr_nb -ab 64 -ac 1 -ar 8000 -vcodec h263 -s qcif -r 10 \"{1}\"";
             WMVtoMp4 = "-y -i \"{0}\" -s 320*240 -ar 22050 -ab 128 -r 25 -ac 1 \"{1}\"";
             WMVtoAVI = "-y -i \"{0}\" -vcodec msmpeg4v2 -acodec mp3 -r 30 -ac 2 -ar 22050 -ab 128 \"{1}\"";
-            //allows the controls to be updated from the conversion thread
-            Control.CheckForIllegalCrossThreadCalls = false;
         }
 
         //Converts the file and display the images with relevant buttons.
@@ -100,23 +98,33 @@ namespace Hash_Video_Converter
             try
             {
                 convert(ConvertFrom.filename, converttofile);
-                pictureBox1.Image = Properties.Resources.Pc;
-                pictureBox1.SizeMode = PictureBoxSizeMode.Zoom;
-                buttonPlay.Visible = true;
-                // The buttons move to the row below the image, where they become visible once the
-                // conversion is done.
-                buttonPlay.Location = new System.Drawing.Point(80, 168);
-                buttonShow.Visible = true;
-                buttonShow.Location = new System.Drawing.Point(185, 168);
+                // The controls are updated on the UI thread, which owns them.
+                Invoke((MethodInvoker)delegate
+                {
+                    pictureBox1.Image = Properties.Resources.Pc;
+                    pictureBox1.SizeMode = PictureBoxSizeMode.Zoom;
+                    buttonPlay.Visible = true;
+                    // The buttons move to the row below the image, where they become visible once the
+                    // conversion is done.
+                    buttonPlay.Location = new System.Drawing.Point(80, 168);
+                    buttonShow.Visible = true;
+                    buttonShow.Location = new System.Drawing.Point(185, 168);
+                });
              }
             catch
             {
+                // The user has already closed this form; there is nothing left to report to.
+                if (IsDisposed)
+                    return;
                 // After a conversion error the app cannot continue, so this form and the two forms
                 // held by Form1 are all closed.
-                MessageBox.Show("Error in Conversion .. ", "Hash Video Converter", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Close();
-                Form1.frm.Close();
-                Form1.ct.Close();
+                Invoke((MethodInvoker)delegate
+                {
+                    MessageBox.Show("Error in Conversion .. ", "Hash Video Converter", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    Close();
+                    Form1.frm.Close();
+                    Form1.ct.Close();
+                });
             }
         }
 
@@ -151,10 +159,15 @@ namespace Hash_Video_Converter
                         // This blocks the worker thread until the encoder exits, so startconvert
                         // shows the finished image and buttons only after the output is written.
                         p.WaitForExit();
+                        // A failed encoder run, e.g. on an unreadable source, is a failed conversion.
+                        if (p.ExitCode != 0)
+                            throw new Exception("The encoder exited with code " + p.ExitCode);
                     }
                 }
                 catch
                 {
+                    // A missing encoder or a failed run reaches startconvert, which reports it.
+                    throw;
                 }
                 return;
         }
@@ -369,18 +382,16 @@ namespace Hash_Video_Converter
                      }
                      break;
              }
-             // Replace swaps every match of the source extension in the whole path, and the match
-             // is case-sensitive. For example, "C:\clips\a.avi" with ".avi" and ".flv" gives
-             // "C:\clips\a.flv".
-             converttofile = ConvertFrom.filename.Replace(ext1,ext);// replces the extension with new extension
+             // Only the file's own extension is replaced, whatever its case. For example,
+             // "C:\clips\a.AVI" with ".flv" gives "C:\clips\a.flv".
+             converttofile = Path.ChangeExtension(ConvertFrom.filename, ext);// replces the extension with new extension
              // Only the file name is kept and joined to the chosen output folder. For example,
              // "C:\clips\a.flv" with folder "D:\out" gives "D:\out\a.flv".
              converttofile = ConvertTo.folderpath + "\\" + Path.GetFileName(converttofile);
             //Conversion occurs in a thread
             ts = new ThreadStart(startconvert);
             // The encoder runs off the UI thread so the form keeps painting the progress image.
-            // startconvert updates controls from this thread, which works only because
-            // cross-thread checks are turned off in the constructor.
+            // startconvert hands its control updates back to the UI thread.
             t1 = new Thread(ts);
             t1.Start();
         }

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Hash_Video_Converter.Tests
 {
-    // Clicks through the forms as a user would; run under Xvfb. No test reaches a MessageBox.
+    // Clicks through the forms as a user would; run under Xvfb. Convert closes any MessageBox.
     public class WorkflowTests
     {
         static T Find<T>(Form form, string name) where T : Control
@@ -40,11 +40,36 @@ namespace Hash_Video_Converter.Tests
 
         static Finish StepTwo(string format, string folder)
         {
-            ConvertTo ct = StepOne("AVI", Path.Combine(folder, "clip.avi"));
+            ConvertTo ct = StepOne("AVI", Path.Combine(folder, "CLIP.AVI"));
             Find<ComboBox>(ct, "comboBoxFormat").Text = format;
             Find<TextBox>(ct, "textBoxFolder").Text = folder;
             Click(ct, "buttonNext");
             return Application.OpenForms.OfType<Finish>().Last();
+        }
+
+        // Clicks Convert and waits until Play shows or the form closes; returns the caption of a
+        // message box shown on the way, which is closed.
+        static string Convert(Finish finish)
+        {
+            string shown = null;
+            Button play = Find<Button>(finish, "buttonPlay");
+            Timer timer = new Timer { Interval = 100, Enabled = true };
+            timer.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    shown = box.Text;
+                    box.Close();
+                }
+            };
+            Click(finish, "buttonConvert");
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!play.Visible && !finish.IsDisposed && watch.Elapsed.TotalSeconds < 60)
+            {
+                Application.DoEvents();
+            }
+            timer.Dispose();
+            return shown;
         }
 
         static string TempFolder()
@@ -94,20 +119,42 @@ namespace Hash_Video_Converter.Tests
         public void ConvertsAviToMpeg()
         {
             string folder = TempFolder();
-            Process.Start("ffmpeg", "-v error -f lavfi -i testsrc=duration=1 -f lavfi -i sine=duration=1 -c:a mp3 \"" + Path.Combine(folder, "clip.avi") + "\"").WaitForExit();
+            // An upper-case extension, with the output beside the source.
+            Process.Start("ffmpeg", "-v error -f lavfi -i testsrc=duration=1 -f lavfi -i sine=duration=1 -c:a mp3 \"" + Path.Combine(folder, "CLIP.AVI") + "\"").WaitForExit();
             Finish finish = StepTwo("MPEG", folder);
             Button play = Find<Button>(finish, "buttonPlay");
-            Click(finish, "buttonConvert");
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!play.Visible && watch.Elapsed.TotalSeconds < 60)
-            {
-                Application.DoEvents();
-            }
-            Process probe = Process.Start(new ProcessStartInfo("ffprobe", "-v error -show_entries format=format_name -of csv=p=0 \"" + Path.Combine(folder, "clip.mpeg") + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            int thread = 0;
+            play.VisibleChanged += delegate { thread = Environment.CurrentManagedThreadId; };
+            Assert.Null(Convert(finish));
+            Process probe = Process.Start(new ProcessStartInfo("ffprobe", "-v error -show_entries format=format_name -of csv=p=0 \"" + Path.Combine(folder, "CLIP.mpeg") + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
             Assert.Equal("mpeg", probe.StandardOutput.ReadToEnd().Trim());
+            // The finished controls are shown from the UI thread, which owns them.
+            Assert.Equal(Environment.CurrentManagedThreadId, thread);
             Panel panel = Find<Panel>(finish, "panel1");
             Assert.True(panel.ClientRectangle.Contains(play.Bounds));
             Assert.True(panel.ClientRectangle.Contains(Find<Button>(finish, "buttonShow").Bounds));
+        }
+
+        [Fact]
+        public void ReportsFailedConversion()
+        {
+            // The source file is missing, so the encoder exits with an error.
+            Finish finish = StepTwo("MPEG", TempFolder());
+            Assert.Equal("Hash Video Converter", Convert(finish));
+            Assert.True(finish.IsDisposed);
+            // No encoder beside the exe, so none starts.
+            string encoder = Path.Combine(Application.StartupPath, "ffmpeg.exe");
+            File.Move(encoder, encoder + ".off");
+            try
+            {
+                finish = StepTwo("MPEG", TempFolder());
+                Assert.Equal("Hash Video Converter", Convert(finish));
+                Assert.True(finish.IsDisposed);
+            }
+            finally
+            {
+                File.Move(encoder + ".off", encoder);
+            }
         }
     }
 }
