@@ -46,7 +46,7 @@ namespace Hash_Video_Converter
         string WMVtoMpeg;
         string WMVtoMp4;
         string GpToMpeg;
-        string toolPath = Application.StartupPath.ToString();
+        string toolPath = Application.StartupPath;
         string types;
         ThreadStart ts;
         ThreadStart ts1;
@@ -139,11 +139,10 @@ namespace Hash_Video_Converter
                 // becomes -y -i "C:\in\a.flv" -ar 22050 "D:\out\a.mp4". This means
                 // buttonConvert_Click must pick a new template before every run.
                 cmd = string.Format(cmd, source,target);
-                string currentFolder = Application.StartupPath.ToString();
                 // The encoder is expected next to the application's executable rather than on the
                 // PATH.
                 ProcessStartInfo
-                the_info = new ProcessStartInfo(currentFolder + "\\" + ffmpeg, cmd);
+                the_info = new ProcessStartInfo(toolPath + "\\" + ffmpeg, cmd);
                 // no need of command screen that appears while conversion
                 the_info.UseShellExecute = false;
                 // This runs together with UseShellExecute false, so no console window appears
@@ -401,7 +400,7 @@ namespace Hash_Video_Converter
         {
             // The shell opens the converted file with whatever program is associated with its
             // extension.
-            Process.Start(new System.IO.FileInfo(converttofile).FullName.ToString());
+            Process.Start(new System.IO.FileInfo(converttofile).FullName);
         }
 
         //show the directory for the converted file.
