@@ -195,13 +195,11 @@ namespace Hash_Video_Converter
              pictureBox1.Image = Properties.Resources.p;
              pictureBox1.SizeMode = PictureBoxSizeMode.Zoom;
              string ext = "";
-             string ext1="";
 
             //Assortment of conversion options
              switch (ConvertFrom.convertfrom)
              {
                  case ("AVI"):
-                     ext1 = ".avi"; 
                      switch (ConvertTo.extconvertto)
                      {
                          case ("AVI"):
@@ -231,7 +229,6 @@ namespace Hash_Video_Converter
                      } 
                    break;
                  case ("FLV"):
-                     ext1 = ".flv";
                      switch (ConvertTo.extconvertto)
                      {
                          case ("AVI"):
@@ -261,7 +258,6 @@ namespace Hash_Video_Converter
                      }
                    break;
                  case ("MPEG"):
-                     ext1 = ".mpeg";
                      switch (ConvertTo.extconvertto)
                      {
                          case ("AVI"):
@@ -291,7 +287,6 @@ namespace Hash_Video_Converter
                      }
                      break;
                  case ("MP4"):
-                     ext1 = ".mp4";
                      switch (ConvertTo.extconvertto)
                      {
                          case ("AVI"):
@@ -321,7 +316,6 @@ namespace Hash_Video_Converter
                      }
                      break;
                  case ("WMV"):
-                     ext1 = ".wmv";
                      switch (ConvertTo.extconvertto)
                      {
                          case ("AVI"):
@@ -351,7 +345,6 @@ namespace Hash_Video_Converter
                      }
                      break;
                  case ("3GP"):
-                     ext1 = ".3gp";
                      switch (ConvertTo.extconvertto)
                      {
                          case ("AVI"):
